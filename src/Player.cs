@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace MiamiGame.Character.CharacterController
+{
+    public class Player : MonoBehaviour
+    {
+    }
+}
