@@ -60,6 +60,7 @@ public class Surfboard : MonoBehaviour
         CheckWaterPlane();
         CheckSurfActiv();
         UpWater();
+        CheckCameraMode();
     }
     //нижняя плоскость воды проверяется под водой или нет
     private void CheckLevelWater()
