@@ -81,11 +81,8 @@ public class Surfboard : MonoBehaviour
     }
     private void CheckSurfActiv()
     {
-        if (IsSurfing)
-        {
-            ButtonSuperKik.SetActive(!IsSurfing);
-            ButtonInAuto.SetActive(!IsSurfing);
-        }
+        ButtonSuperKik.SetActive(!IsSurfing);
+        ButtonInAuto.SetActive(!IsSurfing);
     }
     private void CheckCameraMode()
     {
